@@ -36,12 +36,12 @@ namespace Clip2File {
 		/// </summary>
 		public Settings GetSetting ()
 		{
-			setting.PngCompression = PngCompressions[this.cbPngCompression.SelectedIndex];
-			setting.PngInterlaced = this.chkPngInterlaced.Checked;
-			setting.JpgQuality = (int)this.numJpgQuality.Value;
-			setting.JpgSubSampling = JpgSubSamplings[this.cbJpgSubSampling.SelectedIndex];
-			setting.JpegProgressive = this.chkJpegProgressive.Checked ? FREE_IMAGE_SAVE_FLAGS.JPEG_PROGRESSIVE : FREE_IMAGE_SAVE_FLAGS.DEFAULT;
-			return setting;
+			this.setting.PngCompression = PngCompressions[this.cbPngCompression.SelectedIndex];
+			this.setting.PngInterlaced = this.chkPngInterlaced.Checked;
+			this.setting.JpgQuality = (int)this.numJpgQuality.Value;
+			this.setting.JpgSubSampling = JpgSubSamplings[this.cbJpgSubSampling.SelectedIndex];
+			this.setting.JpegProgressive = this.chkJpegProgressive.Checked ? FREE_IMAGE_SAVE_FLAGS.JPEG_PROGRESSIVE : FREE_IMAGE_SAVE_FLAGS.DEFAULT;
+			return this.setting;
 		}
 	}
 }
