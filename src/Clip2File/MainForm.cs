@@ -198,13 +198,15 @@ namespace Clip2File {
 		}
 
 		/// <summary>
-		/// Runs whether or not DoWork threw; e.Error is not read, so a failed save still reports
-		/// done.
+		/// Runs whether or not DoWork threw; a failed save reports its error instead of done.
 		/// </summary>
 		private void bgWorkSaveImg_RunWorkerCompleted (object sender, RunWorkerCompletedEventArgs e)
 		{
 			this.UserOperationDisabled = false;
-			this.ShowStatusMsg("Saving image file... done.");
+			if(e.Error != null)
+				this.ShowStatusMsg("Saving image file... failed: " + e.Error.Message);
+			else
+				this.ShowStatusMsg("Saving image file... done.");
 		}
 
 		private void ShowStatusMsg(string msg)
@@ -238,10 +240,11 @@ namespace Clip2File {
 		
 		private void btnOption_Click (object sender, EventArgs e)
 		{
-			OptionDialog dlg = new OptionDialog(this.setting);
-			if(DialogResult.OK == dlg.ShowDialog(this)) {
-				this.setting = dlg.GetSetting();
-			}	
+			using(OptionDialog dlg = new OptionDialog(this.setting)) {
+				if(DialogResult.OK == dlg.ShowDialog(this)) {
+					this.setting = dlg.GetSetting();
+				}	
+			}
 		}
 
 		private void btnSave_Click (object sender, EventArgs e)

@@ -117,12 +117,21 @@ namespace Clip2File.Tests {
 		}
 
 		/// <summary>
-		/// Chooses the format's radio button, clicks Save, answers the dialog with a new path and
-		/// waits until the background save is done.
+		/// Saves to a new path in the test folder and asserts that the save is done.
 		/// </summary>
 		public string SaveAs (string radioButton, string extension)
 		{
 			string path = Path.Combine(this.Dir, Guid.NewGuid() + extension);
+			Assert.Equal("Saving image file... done.", SaveTo(radioButton, path));
+			return path;
+		}
+
+		/// <summary>
+		/// Chooses the format's radio button, clicks Save, answers the dialog with the path and
+		/// returns the status once the background save has ended.
+		/// </summary>
+		public string SaveTo (string radioButton, string path)
+		{
 			Ui(() => {
 				Find<RadioButton>(radioButton).Checked = true;
 				AnswerDialog(dlg => {
@@ -131,10 +140,9 @@ namespace Clip2File.Tests {
 				});
 				Find<Button>("btnSave").PerformClick();
 			});
-			for(int i = 0; i < 100 && Status != "Saving image file... done."; i++)
+			for(int i = 0; i < 100 && Status == "Saving image file... "; i++)
 				Thread.Sleep(100);
-			Assert.Equal("Saving image file... done.", Status);
-			return path;
+			return Status;
 		}
 
 		private static T FindIn<T> (Control parent, Func<T, bool> match) where T : Control

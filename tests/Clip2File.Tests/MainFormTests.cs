@@ -62,6 +62,9 @@ namespace Clip2File.Tests {
 					Assert.True(saved.GetPixel(8, 8).R > 200 && saved.GetPixel(8, 40).B > 200);
 				}
 			}
+
+			string missing = Path.Combine(fx.Dir, "missing", "image.png");
+			Assert.StartsWith("Saving image file... failed", fx.SaveTo("rbPng", missing));
 		}
 
 		[Fact]
