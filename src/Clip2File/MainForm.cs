@@ -261,8 +261,8 @@ namespace Clip2File {
 			
 			// The filter lists only the chosen format, so the dialog enforces the matching
 			// extension.
-			string str = "ALL|*.*";
-			string DefaultExtension = "";
+			string filter = "ALL|*.*";
+			string defaultExtension = "";
 			FreeImageAPI.FREE_IMAGE_SAVE_FLAGS flags = FreeImageAPI.FREE_IMAGE_SAVE_FLAGS.DEFAULT;
 			switch(this.format) {
 					case FREE_IMAGE_FORMAT.FIF_PNG:
@@ -271,32 +271,32 @@ namespace Clip2File {
 						if(setting.PngInterlaced)
 							flags |= FREE_IMAGE_SAVE_FLAGS.PNG_INTERLACED;
 						//saveFileDialog show settings
-						str = "PNG (*.png)|*.png";
-						DefaultExtension = ".png";
+						filter = "PNG (*.png)|*.png";
+						defaultExtension = ".png";
 						break;
 					case FREE_IMAGE_FORMAT.FIF_JPEG:
 						// Quality, subsampling and progressive are all packed into one flags
 						// value; quality 85 with 4:1:1 subsampling becomes 85 OR'd with that
 						// subsampling bit.
 						flags = (FREE_IMAGE_SAVE_FLAGS)(setting.JpgQuality | (int)setting.JpgSubSampling) | setting.JpegProgressive;
-						str = "JPEG (*.jpg)|*.jpg";
-						DefaultExtension = ".jpg";
+						filter = "JPEG (*.jpg)|*.jpg";
+						defaultExtension = ".jpg";
 						break;
 					case FREE_IMAGE_FORMAT.FIF_BMP:
 						flags = FREE_IMAGE_SAVE_FLAGS.DEFAULT;
-						str = "Bitmap (*.bmp)|*.bmp";
-						DefaultExtension = ".bmp";
+						filter = "Bitmap (*.bmp)|*.bmp";
+						defaultExtension = ".bmp";
 						break;
 					case FREE_IMAGE_FORMAT.FIF_GIF:
 						flags = FREE_IMAGE_SAVE_FLAGS.DEFAULT;
-						str = "GIF (*.gif)|*.gif";
-						DefaultExtension = ".gif";
+						filter = "GIF (*.gif)|*.gif";
+						defaultExtension = ".gif";
 						break;
 					case FREE_IMAGE_FORMAT.FIF_ICO:
 						break;
 			}
-			saveFileDialog1.Filter = str;
-			saveFileDialog1.DefaultExt = DefaultExtension;
+			saveFileDialog1.Filter = filter;
+			saveFileDialog1.DefaultExt = defaultExtension;
 			
 			//Save file name
 			try {
