@@ -94,11 +94,11 @@ namespace Clip2File {
 			IDataObject dat = Clipboard.GetDataObject();
 			
 			Bitmap bmp = null;
-			string STRDEF_dotNETDIB = "System.Drawing.Bitmap";
+			string bitmapFormat = "System.Drawing.Bitmap";
 			// The named .NET bitmap format is asked for first; the typed lookup is the fallback,
 			// and either can yield null even when ContainsImage was true.
-			if(dat.GetDataPresent(STRDEF_dotNETDIB))
-				bmp = dat.GetData(STRDEF_dotNETDIB) as Bitmap;
+			if(dat.GetDataPresent(bitmapFormat))
+				bmp = dat.GetData(bitmapFormat) as Bitmap;
 			else
 				bmp = dat.GetData(typeof(Bitmap)) as Bitmap;
 			if(bmp == null) {
